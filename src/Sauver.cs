@@ -1,0 +1,42 @@
+using System;
+using UnityEngine;
+
+[System.Serializable]
+public class Sauver : MonoBehaviour {
+	public GUITexture sauverT;
+	public Texture2D sauverS;
+	public Texture2D sauverT1;
+	public Texture2D sauverT2;
+	public Texture2D sauverT3;
+	[NonSerialized]
+	public static int isSauver = 0;
+	
+	public void Start() {
+		Color a = sauverT.color;
+    		a.a = 0.4f;
+		sauverT.color = a;
+	}
+	
+	/// <summary>
+	/// Picks the texture from the number of victims saved. Alpha rises from 0.4 to 0.6 at the first
+	/// rescue. Counts above 3 leave the last texture in place.
+	/// </summary>
+	public void Update() {
+		if(isSauver == 0) {
+			sauverT.texture = sauverS;
+			Color a = sauverT.color;
+    		a.a = 0.4f;
+			sauverT.color = a;
+		}
+		if(isSauver == 1) {
+			sauverT.texture = sauverT1;
+			Color a = sauverT.color;
+    		a.a = 0.6f;
+			sauverT.color = a;
+		}
+		if(isSauver == 2)
+			sauverT.texture = sauverT2;
+		if(isSauver == 3)
+			sauverT.texture = sauverT3;
+	}
+}

@@ -1,0 +1,21 @@
+using System;
+using UnityEngine;
+
+[System.Serializable]
+public class nbrPiece : MonoBehaviour
+{
+	[NonSerialized]
+	public static int score;
+	public GUIText scoreText;
+
+	public void Start()
+	{
+		scoreText.material.color = Color.black;
+	}
+
+	public void Update()
+	{
+		// Shows the static coin count shared by every CPiece.
+		scoreText.text = "" + score;
+	}
+}
