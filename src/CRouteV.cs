@@ -14,7 +14,7 @@ public class CRouteV: MonoBehaviour
 	c.a = fadeout;
 	renderer.material.color = c;
 	}
-public void OnColliderEnter(Collider objet)
+public void OnTriggerEnter(Collider objet)
 {
 	// The road only turns blue on objects tagged "solV".
 	if (gameObject.tag == "solV") {

@@ -16,8 +16,8 @@ public class Joueur : MonoBehaviour {
 		directionDeplacement.z = Input.GetAxisRaw("Vertical");
 		directionDeplacement.x = Input.GetAxisRaw("Horizontal");
 		
-		// Converts input from local to world space. Any y set on a previous frame is kept and is
-		// never reduced by gravite here.
+		// Converts input from local to world space. Any y set on a previous frame is kept, and
+		// gravite reduces it before each move.
 		directionDeplacement = transform.TransformDirection (directionDeplacement);
 		
 		if (Input.GetButtonDown("Sauter") && joueur.isGrounded)
@@ -41,14 +41,14 @@ public class Joueur : MonoBehaviour {
 			transform.position = new Vector3(transform.position.x, transform.position.y + 0.5f , transform.position.z);
 		}
 		
+		directionDeplacement.y -= gravite * Time.deltaTime;
 		joueur.Move(directionDeplacement * Time.deltaTime * vitesseJoueur);
 	}
 	 
 	/// <summary>
-	/// The controller is only fetched here. Unity does not call Main on its own, so joueur stays
-	/// unset unless it is assigned in the inspector.
+	/// Fetches the controller that this object requires before the first Update.
 	/// </summary>
-	public void Main() {
+	public void Start() {
 		joueur = (CharacterController)GetComponent (typeof(CharacterController));
 	}
 }
