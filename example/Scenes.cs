@@ -91,7 +91,7 @@ static partial class Program {
 		bateau.AddComponent<Rigidbody>();
 		ControleBateau boat = bateau.AddComponent<ControleBateau>();
 		Wheels(bateau, out boat.wheelFL, out boat.wheelFR, out boat.wheelRL, out boat.wheelRR);
-		for (int i = 1; i <= 3; i++)
+		for (int i = 1; i <= 15; i++)
 			Add<Renderer>("piece" + i, "piece").gameObject.AddComponent<PieceControle>();
 		Add<CDebutFin>("debutfin", "tDebutFin");
 		GUIText score = Add<GUIText>("score");

@@ -13,7 +13,9 @@ public class CDebutFin : MonoBehaviour {
 	public static int affichageTemps;
 	
 	public void Start () {
-		
+		// The static fields keep their values across a scene reload, so each run starts them again.
+		finishCount = false;
+		affichageTemps = 0;
 	}
 	
 	/// <summary>

@@ -11,6 +11,12 @@ public class COMenu : MonoBehaviour
 	[NonSerialized]
 	public static bool rejoue;
 	
+	/// <summary>
+	/// pause is static and keeps its count across a scene reload, so each run starts unpaused.
+	/// </summary>
+	public void Start () {
+		pause = 0;
+	}
 	
 	public void OnGUI () {
 		// Reloading the scene is ignored while the player has lost, because jauge handles that

@@ -12,6 +12,8 @@ public class Sauver : MonoBehaviour {
 	public static int isSauver = 0;
 	
 	public void Start() {
+		// isSauver is static and keeps its count across a scene reload, so each run starts it again.
+		isSauver = 0;
 		Color a = sauverT.color;
     		a.a = 0.4f;
 		sauverT.color = a;

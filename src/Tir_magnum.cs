@@ -57,17 +57,18 @@ public class Tir_magnum : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// The reserve is reduced by the number of spent rounds, and the magazine is refilled only if
-	/// the reserve is then non-zero. The total lock lasts 1.8 seconds.
+	/// The spent rounds go back into the magazine, no more than the reserve holds, and leave the
+	/// reserve. The total lock lasts 1.8 seconds.
 	/// </summary>
 	public IEnumerator Recharge () {
 		peutTirer = false;
 		SendMessageUpwards("Anime", 2);
 		yield return new WaitForSeconds(0.4f);
 		audio.PlayOneShot(recharge_tir);
+		if(balles_tirer > balles_restantes)
+			balles_tirer = balles_restantes;
 		balles_restantes -= balles_tirer;
-		if(balles_restantes != 0)
-			balles_chargeur += balles_tirer;
+		balles_chargeur += balles_tirer;
 		balles_tirer = 0;
 		yield return new WaitForSeconds(1.4f);
 		peutTirer = true;

@@ -51,8 +51,9 @@ public class jauge : MonoBehaviour {
 	}
 	
 	public void OnGUI () {		
-		// Runs on every GUI event while perdu is true, so reload may be started more than once.
+		// Runs on every GUI event; COMenu.rejoue keeps reload to a single start until it has run.
 		if (perdu && COMenu.rejoue == false) {
+			COMenu.rejoue = true;
 			Sauver.isSauver = 0;
 			Helicoptere.blockage = true;
 			defaite.active = true;
@@ -73,5 +74,7 @@ public class jauge : MonoBehaviour {
 		defaite.active = false;
 		explosif.active = false;
 		Helicoptere.blockage = false;
+		Helicoptere.appuieShift = false;
+		COMenu.rejoue = false;
 	}
 }

@@ -10,6 +10,8 @@ public class nbrPiece : MonoBehaviour
 
 	public void Start()
 	{
+		// score is static and keeps its count across a scene reload, so each run starts it again.
+		score = 0;
 		scoreText.material.color = Color.black;
 	}
 

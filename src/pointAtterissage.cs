@@ -16,6 +16,9 @@ public class pointAtterissage: MonoBehaviour
 
 	// Use this for initialization
 	void Start () {
+	// fini and finish are static and keep their values across a scene reload.
+	fini = false;
+	finish = false;
 	victimesSauve.active = false;
 	//Affiche le point d'atterrissage en bleu
 	renderer.material.color = Color.blue;

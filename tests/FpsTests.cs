@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using Xunit;
 
 public class FpsTests {
@@ -20,6 +22,21 @@ public class FpsTests {
 		Assert.Equal(5, Game.Lines(output, "magnum sound tir").Length);
 		Assert.Equal(5, Game.Lines(output, "magnum animation tir").Length);
 		Assert.Equal(2, Game.Lines(output, "magnum animation recharge").Length);
+	}
+
+	[Theory]
+	[InlineData(0, "4 / 0")]
+	[InlineData(1, "3 / 0")]
+	public void TheLastReloadTakesWhatTheReserveHolds(int shots, string left) {
+		var commands = new List<string>(Fire(shots)) { "press r", "wait 2" };
+		for (int i = 0; i < 6; i++)
+			commands.AddRange(Fire(4).Append("button Tirer").Append("wait 2"));
+		string output = Game.Run("fps", commands.Append("show").ToArray());
+		Assert.Equal(left, Game.Lines(output, "label (700, 550, 100, 25) ").Single());
+	}
+
+	static IEnumerable<string> Fire(int shots) {
+		return Enumerable.Repeat(new[] { "button Tirer", "wait 0.3" }, shots).SelectMany(c => c);
 	}
 
 	[Fact]

@@ -15,7 +15,7 @@ public class HelicoTests {
 	public void FuelDrainsRefillsAndRunsOut() {
 		string output = Game.Run("helico", "wait 10", "show", "press left shift", "wait 1", "show", "release left shift", "enter essence1", "show",
 			"enter essence2", "show", "press left shift", "wait 16", "show", "wait 3", "show");
-		Assert.Equal(new[] { "122.45", "112.25", "132.14", "150", "0", "140" }, Game.Lines(output, "texture jauge (10, 40, ").Select(l => l.Split(',')[0]));
+		Assert.Equal(new[] { "122.45", "112.25", "132.14", "150", "0", "147.25" }, Game.Lines(output, "texture jauge (10, 40, ").Select(l => l.Split(',')[0]));
 		Assert.Equal(new[] { "Vous avez perdu ! Augmentez votre niveau d'énérgie en prenant de l'essence !",
 			"Votre but est de trouver les victimes de l'avalanche et revenir au point d'attérissage !" }, Game.Lines(output, "text message "));
 	}
@@ -27,6 +27,16 @@ public class HelicoTests {
 		Assert.Equal(new[] { "sauverT1", "sauverT2", "sauverT2", "sauverT3" }, Game.Lines(output, "texture sauver (0, 0, 0, 0) ").Select(l => l.Split(' ')[0]));
 		Assert.Equal(new[] { "Encore 2 victimes a trouver !", "Encore 1 victime a trouver !", "Encore 1 victime a trouver !",
 			"Félicitation ! Vous avez réussi a sauvé ces trois victimes avec un score de 2 !" }, Game.Lines(output, "text message "));
+	}
+
+	[Fact]
+	public void RejouerAfterTheRescueStartsAgain() {
+		string output = Game.Run("helico", "enter victime1", "enter victime2", "enter victime3", "enter piece1", "enter atterrissage",
+			"click 20 20", "wait 1", "show");
+		Assert.Contains("texture jauge (10, 40, 147.25, 20)", output);
+		Assert.Contains("texture sauver (0, 0, 0, 0) sauverS", output);
+		Assert.Contains("text pieces 0", output);
+		Assert.Equal("Votre but est de trouver les victimes de l'avalanche et revenir au point d'attérissage !", Game.Lines(output, "text message ").Single());
 	}
 
 	[Fact]

@@ -18,10 +18,16 @@ public class MotoTests {
 	[InlineData(15, "Parfait")]
 	public void CoinCourseRatesTheScore(int coins, string rating) {
 		var commands = new List<string> { "enter debutfin" };
-		commands.AddRange(Enumerable.Range(0, coins).Select(i => "enter piece" + (i % 3 + 1)));
-		commands.AddRange(new[] { "wait 2", "enter debutfin", "show" });
+		commands.AddRange(Enumerable.Range(1, coins).Select(i => "enter piece" + i));
+		commands.AddRange(new[] { "enter piece1", "wait 2", "enter debutfin", "show" });
 		string output = Game.Run("moto", commands.ToArray());
 		Assert.Contains("text score " + rating + " ! Vous avez fait un score de " + coins * 10 + " en 2 secondes !", output);
+	}
+
+	[Fact]
+	public void RejouerAfterTheFinishStartsAFreshCourse() {
+		string output = Game.Run("moto", "enter debutfin", "enter piece1", "enter debutfin", "click 20 20", "wait 0.02", "enter debutfin", "wait 1", "show");
+		Assert.Equal("Score : 0 | Temps : 1 secondes", Game.Lines(output, "text score ").Single());
 	}
 
 	[Fact]
