@@ -14,6 +14,12 @@ public class Helicoptere : MonoBehaviour {
 	[NonSerialized]
 	public static bool blockage;
 
+	/// <summary>
+	/// appuieShift is static and keeps its value across a scene reload, while vitesse starts at 15 again.
+	/// </summary>
+	public void Start () {
+		appuieShift = false;
+	}
 
 	public void Update () {
 		if(!blockage)

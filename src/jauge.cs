@@ -74,7 +74,6 @@ public class jauge : MonoBehaviour {
 		defaite.active = false;
 		explosif.active = false;
 		Helicoptere.blockage = false;
-		Helicoptere.appuieShift = false;
 		COMenu.rejoue = false;
 	}
 }
