@@ -12,7 +12,6 @@ public class Avion : MonoBehaviour {
 		// Moves along local -X every frame, so the craft always advances at vitesse units per
 		// second even with no input.
 		transform.Translate(Vector3.left * Time.deltaTime * vitesse);
-		CharacterController controller = (CharacterController)GetComponent (typeof(CharacterController));
 		 
 		transform.Rotate(0,Input.GetAxisRaw("Horizontal")*vitesseRotation,0);
 		transform.Rotate(0,0,Input.GetAxisRaw("Vertical")*vitesseRotation);

@@ -61,19 +61,17 @@ public class CIntro: MonoBehaviour
 	if (GUI.Button (new Rect (365,265,102,64), "")) {
 	chooseF35 = true;
 	choosePorsche = false;
-	float x = -118.49f;
 	Rect pixelInset = c.pixelInset ;
-	pixelInset.x = x ;
+	pixelInset.x = -118.49f ;
 	c.pixelInset = pixelInset ;
 	}
 	// This selects the porsche and moves the highlight c to x 13.2.
 	if (GUI.Button (new Rect (497,265,102,64), "")) {
 	chooseF35 = false;
 	choosePorsche = true;
-	float x2 = 13.2f;
-	Rect pixelInset2 = c.pixelInset ;
-	pixelInset2.x = x2 ;
-	c.pixelInset = pixelInset2 ;
+	Rect pixelInset = c.pixelInset ;
+	pixelInset.x = 13.2f ;
+	c.pixelInset = pixelInset ;
 	}
 	}
 

@@ -9,9 +9,8 @@ public class CRouteV: MonoBehaviour
 		//Route d'atterrissage grise, ainsi quand nous depassons sur cette route , elle s'affiche en bleu par soucis d'esthéthique
 	renderer.material.color = Color.gray;
 	// Alpha 0.8 keeps the gray road slightly transparent.
-	float fadeout = 0.8f;
 	Color c = renderer.material.color;
-	c.a = fadeout;
+	c.a = 0.8f;
 	renderer.material.color = c;
 	}
 public void OnTriggerEnter(Collider objet)

@@ -23,10 +23,8 @@ public class pointAtterissage: MonoBehaviour
 	//Affiche le point d'atterrissage en bleu
 	renderer.material.color = Color.blue;
 //Rend le point d'atterrissage invisible
-	float fadeout;
 	Color c = renderer.material.color;
-	fadeout = 0;
-	c.a = fadeout;
+	c.a = 0;
 	renderer.material.color = c;
 	}
 	
@@ -37,9 +35,8 @@ public class pointAtterissage: MonoBehaviour
 
 		//Affiche le point d'atterrissage en transparant.
 	if (Sauver.isSauver==3 ) {
-	float fadeout = 0.6f;
 	Color c = renderer.material.color;
-	c.a = fadeout;
+	c.a = 0.6f;
 	renderer.material.color = c;
 	// fini is static, so every instance sees it; sauvetage reads it to show the return message and
 	// OnTriggerEnter needs it to finish.
@@ -50,10 +47,9 @@ public class pointAtterissage: MonoBehaviour
 	StartCoroutine(sauvetage());
 	}
 	public void OnTriggerEnter(Collider objet) {
-	bool active = true;
 	// This fires only on an object tagged "point" and after all three victims are counted. Any
 	// collider entering triggers it.
-	if (gameObject.tag == "point" && fini == active) {
+	if (gameObject.tag == "point" && fini == true) {
 	finish = true ;
 	victimesSauve.active = true;
 	defaite.active = true;
