@@ -19,7 +19,4 @@ public class CMenu : UnityEngine.MonoBehaviour
 		else
 			UnityEngine.Time.timeScale = 0;
 	}
-	
-	public virtual void Main()
-	{}
 }

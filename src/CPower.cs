@@ -7,10 +7,6 @@ public class CPower : MonoBehaviour
 	public GUITexture jaugeP;
 	public int tourner;
 
-	public CPower()
-	{ 
-	}
-
 	public void Start()
 	{
 		transform.renderer.material.color = Color.white;

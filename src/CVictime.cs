@@ -4,10 +4,6 @@ using UnityEngine;
 [System.Serializable]
 public class CVictime : MonoBehaviour
 {
-	public CVictime()
-	{
-	}
-
 	public void Start()
 	{
 		transform.renderer.material.color = Color.green;
