@@ -13,12 +13,12 @@ public class CVictime : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Each victim counts once toward Sauver.isSauver and is then destroyed.
+	/// Each victim counts once toward Sauver.nbrSauves and is then destroyed.
 	/// </summary>
 	public void OnTriggerEnter ( Collider objet )
 	{
 		if (gameObject.tag == "victimet") {
-			Sauver.isSauver = Sauver.isSauver + 1;
+			Sauver.nbrSauves = Sauver.nbrSauves + 1;
 			Destroy(gameObject); // Pour détruire l'objet content le script
 		}
 	}

@@ -9,11 +9,11 @@ public class Sauver : MonoBehaviour {
 	public Texture2D sauverT2;
 	public Texture2D sauverT3;
 	[NonSerialized]
-	public static int isSauver = 0;
+	public static int nbrSauves = 0;
 	
 	public void Start() {
-		// isSauver is static and keeps its count across a scene reload, so each run starts it again.
-		isSauver = 0;
+		// nbrSauves is static and keeps its count across a scene reload, so each run starts it again.
+		nbrSauves = 0;
 		Color a = sauverT.color;
     		a.a = 0.4f;
 		sauverT.color = a;
@@ -24,21 +24,21 @@ public class Sauver : MonoBehaviour {
 	/// rescue. Counts above 3 leave the last texture in place.
 	/// </summary>
 	public void Update() {
-		if(isSauver == 0) {
+		if(nbrSauves == 0) {
 			sauverT.texture = sauverS;
 			Color a = sauverT.color;
     		a.a = 0.4f;
 			sauverT.color = a;
 		}
-		if(isSauver == 1) {
+		if(nbrSauves == 1) {
 			sauverT.texture = sauverT1;
 			Color a = sauverT.color;
     		a.a = 0.6f;
 			sauverT.color = a;
 		}
-		if(isSauver == 2)
+		if(nbrSauves == 2)
 			sauverT.texture = sauverT2;
-		if(isSauver == 3)
+		if(nbrSauves == 3)
 			sauverT.texture = sauverT3;
 	}
 }

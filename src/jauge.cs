@@ -54,7 +54,7 @@ public class jauge : MonoBehaviour {
 		// Runs on every GUI event; COMenu.rejoue keeps reload to a single start until it has run.
 		if (perdu && COMenu.rejoue == false) {
 			COMenu.rejoue = true;
-			Sauver.isSauver = 0;
+			Sauver.nbrSauves = 0;
 			Helicoptere.blockage = true;
 			defaite.active = true;
 			defaite.text = "Vous avez perdu ! Augmentez votre niveau d'énérgie en prenant de l'essence !";
@@ -70,7 +70,7 @@ public class jauge : MonoBehaviour {
 		pointAtterissage.fini = false;
 		nbrPiece.score=0;
 		perdu = false;
-		Sauver.isSauver = 0;
+		Sauver.nbrSauves = 0;
 		defaite.active = false;
 		explosif.active = false;
 		Helicoptere.blockage = false;

@@ -34,7 +34,7 @@ public class pointAtterissage: MonoBehaviour
 
 
 		//Affiche le point d'atterrissage en transparant.
-	if (Sauver.isSauver==3 ) {
+	if (Sauver.nbrSauves==3 ) {
 	Color c = renderer.material.color;
 	c.a = 0.6f;
 	renderer.material.color = c;
@@ -61,13 +61,13 @@ public class pointAtterissage: MonoBehaviour
 	}
 
 /// <summary>
-/// Messages follow Sauver.isSauver: 1 gives "2 left", 2 gives "1 left", and once fini is set it
+/// Messages follow Sauver.nbrSauves: 1 gives "2 left", 2 gives "1 left", and once fini is set it
 /// gives the return order.
 /// </summary>
 public IEnumerator sauvetage() {
 
 			//Affiche "Encore 2 victimes a trouver dans le textes."
-		if (Sauver.isSauver==1 && sauver1==false ){
+		if (Sauver.nbrSauves==1 && sauver1==false ){
 		defaite.active = true;
  	    defaite.text = "Encore 2 victimes a trouver !";
 		yield return new WaitForSeconds(5);
@@ -76,7 +76,7 @@ public IEnumerator sauvetage() {
 	}
 
 		//Affiche "Encore 1 victimes a trouver dans le textes."
-		if (Sauver.isSauver==2 && sauver2 == false) {
+		if (Sauver.nbrSauves==2 && sauver2 == false) {
 		defaite.active = true;
  	    defaite.text = "Encore 1 victime a trouver !";
 		yield return new WaitForSeconds(5);
